@@ -43,7 +43,7 @@ namespace DungeonApplication
             //creating items
             Inventory gear = new Inventory();
 
-            Player pc = new Player("UM?", 1, 10, 15, 15, Race.goblin, dwarfWpn, "Male", gear);
+            Player pc = new Player("UM?", 1, 10, 15, 15, Race.TaxCollector, dwarfWpn, "Male", gear);
 
             //Create our character
             Console.WriteLine("What is your Character's name? ");
@@ -58,7 +58,7 @@ namespace DungeonApplication
                 switch (i)
                 {
                     case "1":
-                        pc.CharacterRace = Race.human;
+                        pc.CharacterRace = Race.HumanKnight;
                         //Defense bonus for human
                         pc.HitChance += 5;
                         pc.BlockChance += 5;
@@ -70,7 +70,7 @@ namespace DungeonApplication
 
                         break;
                     case "2":
-                        pc.CharacterRace = Race.elf;
+                        pc.CharacterRace = Race.ElvenTreasureHunter;
                         //Defense bonus for elf
                         pc.HitChance += 5;
                         pc.BlockChance += 10;
@@ -81,7 +81,7 @@ namespace DungeonApplication
                         pc.EquippedWeapon = pcWpn;
                         break;
                     case "3":
-                        pc.CharacterRace = Race.dwarf;
+                        pc.CharacterRace = Race.DwarvenFighter;
                         //Hit chance bonus for dwarf
                         pc.HitChance += 3;
                         pc.BlockChance += 3;
@@ -93,7 +93,7 @@ namespace DungeonApplication
 
                         break;
                     case "4":
-                        pc.CharacterRace = Race.halfling;
+                        pc.CharacterRace = Race.HalflingNinja;
                         pc.HitChance += 6;
                         pc.BlockChance += 6;
                         pc.MaxLife += 3;
@@ -103,7 +103,7 @@ namespace DungeonApplication
 
                         break;
                     case "5":
-                        pc.CharacterRace = Race.gnome;
+                        pc.CharacterRace = Race.GnomeWizard;
                         //Attack bonus for gnome
                         pc.HitChance += 10;
                         pc.BlockChance += 5;
@@ -115,7 +115,7 @@ namespace DungeonApplication
 
                         break;
                     case "6":
-                        pc.CharacterRace = Race.goblin;
+                        pc.CharacterRace = Race.TaxCollector;
                         //Attack bonus for goblin
                         pc.HitChance += 9;
                         pc.BlockChance += 3;
@@ -524,7 +524,7 @@ namespace DungeonApplication
                                     switch (i)
                                     {
                                         case "JOIN":
-                                            if (pc.CharacterRace == Race.goblin)
+                                            if (pc.CharacterRace == Race.TaxCollector)
                                             {
                                                 Console.WriteLine("Garrison laughs a hearty laugh. \"OF COURSE!!! We were always friends, weren't we?  After all, didn't you help plan this?\"  Garrison crosses his feet lazily, jabbing his heels into the human slave's back.  \"I assure you, you still have your cut.  Preparations are almost complete to flee the kingdom.  We'll leave together.  As for the princess, I imagine she'll sell verry well on the open market which means more for you, and more for me.\"");
                                                 goblinBoss = true;

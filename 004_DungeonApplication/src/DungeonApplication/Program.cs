@@ -42,7 +42,7 @@ namespace DungeonApplication
 
             Inventory backPack = new Inventory();
 
-            Player p1 = new Player("UM?", 1, 10, 15, 15, Race.Goblin, q6, "Male", backPack);
+            Player p1 = new Player("UM?", 1, 10, 15, 15, Race.TaxCollector, q6, "Male", backPack);
 
             pw1 = q6;
             p1.EquippedWeapon = pw1;
@@ -191,7 +191,7 @@ namespace DungeonApplication
                     {
                         case "1":
                             {
-                                p1.CharacterRace = Race.Human;
+                                p1.CharacterRace = Race.HumanKnight;
                                 p1.HitChance += 5;
                                 p1.BlockChance += 5;
                                 p1.MaxLife += 5;
@@ -203,7 +203,7 @@ namespace DungeonApplication
                             }
                         case "2":
                             {
-                                p1.CharacterRace = Race.Elf;
+                                p1.CharacterRace = Race.ElvenTreasureHunter;
                                 p1.HitChance += 5;
                                 p1.BlockChance += 10;
                                 p1.MaxLife = p1.MaxLife;
@@ -215,7 +215,7 @@ namespace DungeonApplication
                             }
                         case "3":
                             {
-                                p1.CharacterRace = Race.Dwarf;
+                                p1.CharacterRace = Race.DwarvenFighter;
                                 p1.HitChance += 3;
                                 p1.BlockChance += 3;
                                 p1.MaxLife += 9;
@@ -227,7 +227,7 @@ namespace DungeonApplication
                             }
                         case "4":
                             {
-                                p1.CharacterRace = Race.Halfling;
+                                p1.CharacterRace = Race.HalflingNinja;
                                 p1.HitChance += 6;
                                 p1.BlockChance += 6;
                                 p1.MaxLife += 3;
@@ -239,7 +239,7 @@ namespace DungeonApplication
                             }
                         case "5":
                             {
-                                p1.CharacterRace = Race.Gnome;
+                                p1.CharacterRace = Race.GnomeWizard;
                                 p1.HitChance += 10;
                                 p1.BlockChance += 5;
                                 p1.MaxLife = p1.MaxLife;
@@ -251,7 +251,7 @@ namespace DungeonApplication
                             }
                         case "6":
                             {
-                                p1.CharacterRace = Race.Goblin;
+                                p1.CharacterRace = Race.TaxCollector;
                                 p1.HitChance += 9;
                                 p1.BlockChance += 3;
                                 p1.MaxLife += 3;
@@ -331,7 +331,7 @@ namespace DungeonApplication
                                 {
                                     //For Goblins Join up for infinite money
                                     case "JOIN":
-                                        if (p1.CharacterRace == Race.Goblin)
+                                        if (p1.CharacterRace == Race.TaxCollector)
                                         {
                                             Console.WriteLine("Garrison laughs a hearty laugh. \"OF COURSE!!! We were always friends, weren't we?  After all, didn't you help plan this?\"  Garrison crosses his feet lazily, jabbing his heels into the human slave's back.  \"I assure you, you still have your cut.  Preparations are almost complete to flee the kingdom.  We'll leave together.  As for the princess, I imagine she'll sell verry well on the open market which means more for you, and more for me.\"");
                                             isEnding = true;
@@ -1016,18 +1016,18 @@ namespace DungeonApplication
 
             //Get Char Race & Set it to what's in the file
             string playerRace = loadSaves.ReadLine();
-            if (playerRace == Race.Elf.ToString())
-                p1.CharacterRace = Race.Elf;
-            if (playerRace == Race.Gnome.ToString())
-                p1.CharacterRace = Race.Gnome;
-            if (playerRace == Race.Goblin.ToString())
-                p1.CharacterRace = Race.Goblin;
-            if (playerRace == Race.Dwarf.ToString())
-                p1.CharacterRace = Race.Dwarf;
-            if (playerRace == Race.Human.ToString())
-                p1.CharacterRace = Race.Human;
-            if (playerRace == Race.Halfling.ToString())
-                p1.CharacterRace = Race.Halfling;
+            if (playerRace == Race.ElvenTreasureHunter.ToString())
+                p1.CharacterRace = Race.ElvenTreasureHunter;
+            if (playerRace == Race.GnomeWizard.ToString())
+                p1.CharacterRace = Race.GnomeWizard;
+            if (playerRace == Race.TaxCollector.ToString())
+                p1.CharacterRace = Race.TaxCollector;
+            if (playerRace == Race.DwarvenFighter.ToString())
+                p1.CharacterRace = Race.DwarvenFighter;
+            if (playerRace == Race.HumanKnight.ToString())
+                p1.CharacterRace = Race.HumanKnight;
+            if (playerRace == Race.HalflingNinja.ToString())
+                p1.CharacterRace = Race.HalflingNinja;
 
             p1.HitChance = int.Parse(loadSaves.ReadLine());
             p1.BlockChance = int.Parse(loadSaves.ReadLine());

@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using DungeonLibrary;
+using Xunit;
+
+namespace DungeonTests
+{
+    /// <summary>
+    /// Reaches the programs' private helpers; they read Console.In, so these tests share one collection.
+    /// </summary>
+    [Collection("Console")]
+    public class ProgramTests
+    {
+        private static readonly string[] RiddleAnswers = { "TEETH", "EGG", "COMB", "MOUNTAIN", "WIND", "DARK", "FISH", "TIME", "SHADOW", "LEAF" };
+
+        private static object Call(string program, string method, string input, params object[] args)
+        {
+            Type type = Assembly.Load(program).GetType("DungeonApplication.Program");
+            TextReader oldIn = Console.In;
+            Console.SetIn(new StringReader(input));
+            try
+            {
+                return type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
+            }
+            finally
+            {
+                Console.SetIn(oldIn);
+            }
+        }
+
+        private static Player NewPlayer(int life, Inventory inventory)
+        {
+            return new Player("Tester", 0, 0, life, life, Race.HumanKnight, new Weapon("Stick", 2, 1, 0, 0, 0, false), "plain", inventory);
+        }
+
+        [Theory]
+        [InlineData("LannevelMaze")]
+        [InlineData("MiserlyMaze")]
+        public void SearchRoom_WellRiddleFillsABottleWithMagicWater(string program)
+        {
+            // Each answer is followed by Y: "try again" after a wrong one, "fill a bottle" after the right one.
+            string input = string.Concat(RiddleAnswers.Select(answer => answer + "\nY\n"));
+            Inventory withBottle = new Inventory { Bottle = 1 };
+            Inventory noBottle = new Inventory();
+
+            Call(program, "SearchRoom", input, 6, NewPlayer(20, withBottle), withBottle);
+            Call(program, "SearchRoom", input, 6, NewPlayer(20, noBottle), noBottle);
+
+            Assert.True(withBottle.MagicWater);
+            Assert.Equal(0, withBottle.Bottle);
+            Assert.False(noBottle.MagicWater);
+        }
+
+        [Theory]
+        [InlineData("LannevelMaze")]
+        [InlineData("MiserlyMaze")]
+        public void SearchRoom_BurningChestGivesTheBossKey(string program)
+        {
+            Inventory water = new Inventory { MagicWater = true };
+            Player dry = NewPlayer(30, water);
+            Inventory strong = new Inventory();
+            Player burned = NewPlayer(30, strong);
+            Inventory weak = new Inventory();
+            Player killed = NewPlayer(20, weak);
+
+            Call(program, "SearchRoom", "Y\n", 5, dry, water);
+            Call(program, "SearchRoom", "Y\n", 5, burned, strong);
+            Call(program, "SearchRoom", "Y\n", 5, killed, weak);
+
+            Assert.True(water.BossKey);
+            Assert.False(water.MagicWater);
+            Assert.Equal(1, water.Bottle);
+            Assert.Equal(30, dry.Life);
+            Assert.True(strong.BossKey);
+            Assert.Equal(5, burned.Life);
+            Assert.False(weak.BossKey);
+        }
+
+        [Theory]
+        [InlineData("LannevelMaze")]
+        [InlineData("MiserlyMaze")]
+        public void SearchRoom_VaultStaysShutOnAWrongAnswer(string program)
+        {
+            Inventory inventory = new Inventory();
+
+            Call(program, "SearchRoom", "NOTHING\n", 7, NewPlayer(20, inventory), inventory);
+
+            Assert.Equal(100, inventory.Money);
+        }
+
+        [Theory]
+        [InlineData("LannevelMaze")]
+        [InlineData("MiserlyMaze")]
+        public void GetRoom_HasTwelveRoomsWithTheExitAndTheBossDoorLast(string program)
+        {
+            Assert.Contains("found the exit", (string)Call(program, "GetRoom", "", 10));
+            Assert.Contains("locked door", (string)Call(program, "GetRoom", "", 11));
+            var error = Assert.Throws<TargetInvocationException>(() => Call(program, "GetRoom", "", 12));
+            Assert.IsType<IndexOutOfRangeException>(error.InnerException);
+        }
+
+        [Theory]
+        [InlineData("LannevelMaze")]
+        [InlineData("MiserlyMaze")]
+        public void GetMonster_GivesOnlyLivingDungeonMonsters(string program)
+        {
+            string[] names = { "Baby Rabbit", "White Rabbit", "Ooogly", "Spike", "Goblin Lackey", "Goblin Treasurer", "Vampire Master" };
+            for (int draw = 0; draw < 50; draw++)
+            {
+                Monster monster = (Monster)Call(program, "GetMonster", "");
+
+                Assert.Contains(monster.Name, names);
+                Assert.True(monster.Life > 0);
+            }
+        }
+    }
+}
