@@ -115,5 +115,36 @@ namespace DungeonTests
                 Assert.True(monster.Life > 0);
             }
         }
+
+        [Fact]
+        public void SaveFile_OverwritesAndLoadSavedFileReadsEverythingBack()
+        {
+            string oldDirectory = Environment.CurrentDirectory;
+            string folder = Directory.CreateTempSubdirectory("dungeon").FullName;
+            Weapon weapon = new Weapon("Wand", 10, 1, 15, 2, 3, true);
+            Inventory inventory = new Inventory { Bottle = 2, BossKey = true, Ore = 1, Money = 35, MagicWater = true, HealingPtn = 4 };
+            Player player = new Player("Pip", 15, 11, 12, 18, Race.GnomeWizard, weapon, "small", inventory);
+            Weapon loadedWeapon = new Weapon();
+            Inventory loadedInventory = new Inventory();
+            Player loaded = NewPlayer(1, loadedInventory);
+            try
+            {
+                Environment.CurrentDirectory = folder;
+                Call("MiserlyMaze", "SaveFile", "", new Weapon(), new Inventory(), NewPlayer(1, new Inventory()), "save1.txt");
+                Call("MiserlyMaze", "SaveFile", "", weapon, inventory, player, "save1.txt");
+                Call("MiserlyMaze", "LoadSavedFile", "", loadedInventory, loaded, loadedWeapon, "save1.txt");
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDirectory;
+                Directory.Delete(folder, true);
+            }
+
+            Assert.Equal(new object[] { "Pip", "small", Race.GnomeWizard, 15, 11, 18, 12 },
+                new object[] { loaded.Name, loaded.Gender, loaded.CharacterRace, loaded.HitChance, loaded.BlockChance, loaded.MaxLife, loaded.Life });
+            Assert.Same(loadedWeapon, loaded.EquippedWeapon);
+            Assert.Equal(weapon.ToString(), loadedWeapon.ToString());
+            Assert.Equal(inventory.ToString(), loadedInventory.ToString());
+        }
     }
 }

@@ -1055,7 +1055,7 @@ namespace DungeonApplication
 
         private static void SaveFile(Weapon pw1, Inventory backPack, Player p1, string textfile)
         {
-            string TxtFile = String.Format("\\{0}", textfile);
+            string TxtFile = String.Format("{0}{1}", Path.DirectorySeparatorChar, textfile);
 
             if (File.Exists(textfile))
             {
