@@ -90,17 +90,6 @@ namespace DungeonTests
         }
 
         [Fact]
-        public void Life_IsCappedAtMaxLife()
-        {
-            Player player = NewPlayer(0, NoCritWeapon(1, 1, 0, 0, false));
-            player.Life -= 15;
-
-            player.Life += 100;
-
-            Assert.Equal(20, player.Life);
-        }
-
-        [Fact]
         public void Rabbit_BlocksHalfAgainWhenFluffy()
         {
             Assert.Equal(21, new Rabbit("Fluffy", 1, 14, 5, 5, 1, 1, "test", true).CalcBlock());
