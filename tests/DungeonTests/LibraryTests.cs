@@ -127,7 +127,7 @@ namespace DungeonTests
         [Fact]
         public void Gremlin_DoublesDamageUntilItsChangeBackHour()
         {
-            Assert.Equal(6, new Gremlin("Night", 1, 1, 5, 5, 3, 3, "test", 23).CalcDamage());
+            Assert.Equal(6, new Gremlin("Night", 1, 1, 5, 5, 3, 3, "test", 24).CalcDamage());
             Assert.Equal(3, new Gremlin("Day", 1, 1, 5, 5, 3, 3, "test", -1).CalcDamage());
         }
     }

@@ -1,7 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using DungeonLibrary;
 using Xunit;
 
@@ -145,6 +148,101 @@ namespace DungeonTests
             Assert.Same(loadedWeapon, loaded.EquippedWeapon);
             Assert.Equal(weapon.ToString(), loadedWeapon.ToString());
             Assert.Equal(inventory.ToString(), loadedInventory.ToString());
+        }
+
+        /// <summary>
+        /// Plays the Miserly Maze in a terminal that script(1) makes, as Console.ReadKey needs one:
+        /// loads a save with the boss's key, runs to the boss's door, fights Garrison and runs away from him.
+        /// </summary>
+        [Fact]
+        public void Boss_RunningFromGarrisonLetsTheRoomsGoOn()
+        {
+            string folder = Directory.CreateTempSubdirectory("dungeon").FullName;
+            File.WriteAllLines(Path.Combine(folder, "save1.txt"), new[] { "Pip", "small", "HumanKnight", "50", "10", "5000", "5000", "Long Sword", "0", "0", "10", "False", "8", "1", "True", "0", "0", "False", "100", "0" });
+            ProcessStartInfo start = new ProcessStartInfo("script")
+            {
+                ArgumentList = { "-qfec", "dotnet \"" + Path.Combine(AppContext.BaseDirectory, "MiserlyMaze.dll") + "\"", "/dev/null" },
+                WorkingDirectory = folder,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            };
+            StringBuilder screen = new StringBuilder();
+            int seen = 0;
+            Process game = Process.Start(start);
+            new Thread(() =>
+            {
+                char[] buffer = new char[4096];
+                int read;
+                while ((read = game.StandardOutput.Read(buffer, 0, buffer.Length)) > 0)
+                {
+                    lock (screen)
+                    {
+                        screen.Append(buffer, 0, read);
+                    }
+                }
+            }) { IsBackground = true }.Start();
+
+            // Waits for the first of the texts to come after what was already seen.
+            string Show(params string[] texts)
+            {
+                for (int wait = 0; wait < 600; wait++, Thread.Sleep(100))
+                {
+                    lock (screen)
+                    {
+                        string shown = screen.ToString(seen, screen.Length - seen);
+                        string first = texts.Where(shown.Contains).OrderBy(text => shown.IndexOf(text)).FirstOrDefault();
+                        if (first != null)
+                        {
+                            seen += shown.IndexOf(first) + first.Length;
+                            return first;
+                        }
+                    }
+                }
+                throw new TimeoutException(screen.ToString());
+            }
+
+            void Type(string keys)
+            {
+                game.StandardInput.Write(keys);
+                game.StandardInput.Flush();
+            }
+
+            try
+            {
+                Show("how to play?");
+                Type("N\r");
+                Show("Load a save file?");
+                Type("Y\r");
+                Show("Which Save File?");
+                Type("1\r");
+                Show("File Loaded");
+                Type("xx");
+                Show("Enter your choice:");
+                Type("5\rx");
+                Show("You approach the Dungeon.");
+                Type("x");
+                while (Show("Enter your choice:", "open the door? Y or N") == "Enter your choice:")
+                {
+                    Type("2\r");
+                }
+                Type("Y\r");
+                Show("JOIN or FIGHT");
+                Type("FIGHT\r");
+                Show("Enter your choice:");
+                Type("2\r");
+                Show("open the door? Y or N");
+                Type("N\r");
+                Show("continue wandering through the dungeon?");
+                Type("Y\r");
+
+                Assert.Equal("In this room is a", Show("In this room is a", "Enter your choice:"));
+            }
+            finally
+            {
+                game.Kill(true);
+                game.WaitForExit();
+                Directory.Delete(folder, true);
+            }
         }
     }
 }

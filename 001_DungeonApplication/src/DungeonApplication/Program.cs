@@ -653,6 +653,7 @@ namespace DungeonApplication
                                 case "2":
                                     Combat.DoAttack(monster1, pc);
                                     Console.WriteLine();
+                                    victory = false; //Running from Garrison leaves him unbeaten
                                     exit = true;
                                     break;
                                 case "STATUS":
@@ -704,6 +705,7 @@ namespace DungeonApplication
                                 case "X":
                                 case "EXIT":
                                     exiting = true;
+                                    victory = true; //Alive: you give up on the quest
                                     break;
                                 default:
                                     Console.WriteLine("Invalid Choice.  Try again.");

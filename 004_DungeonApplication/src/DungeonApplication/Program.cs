@@ -542,6 +542,7 @@ namespace DungeonApplication
                             case "R":
                                 Combat.DoAttack(monster, p1);
                                 Console.WriteLine();
+                                isEnding = false; //Running from Garrison leaves him unbeaten
                                 didFight = true;
                                 break;
 
@@ -598,6 +599,7 @@ namespace DungeonApplication
                             case "X":
                             case "EXIT":
                                 quitGame = true;
+                                isEnding = true; //Alive: you give up on the quest
                                 break;
 
                             default:

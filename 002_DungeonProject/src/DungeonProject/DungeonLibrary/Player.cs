@@ -85,7 +85,7 @@ namespace DungeonLibrary
             {
                 damage += damage / 2;
             }
-            if (hChance <= this.EquippedWeapon.CritChance)
+            if (hChance < this.EquippedWeapon.CritChance)
             {
                 damage += damage;
                 Console.ForegroundColor = ConsoleColor.Magenta;

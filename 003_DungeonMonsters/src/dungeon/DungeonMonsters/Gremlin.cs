@@ -41,7 +41,7 @@ namespace DungeonMonsters
         public override int CalcDamage()
         {
             int calcDamage = base.CalcDamage();
-            if (DateTime.Now.Hour <= this.HourChangeBack) // midnight until the change-back hour
+            if (DateTime.Now.Hour < this.HourChangeBack) // midnight until the change-back hour
             {
                 calcDamage = calcDamage * 2;
             }
