@@ -31,19 +31,19 @@ namespace DungeonApplication
                 Console.Clear();
             }
 
-            Weapon goblinWpn = new Weapon("Long Sword", 8, 1, 10, 0, 2, false);
-            Weapon dwarfWpn = new Weapon("Dagger", 6, 1, 20,4, 0, false);
-            Weapon elfWpn = new Weapon("Axe", 12, 1, 0, 0, 0, true);
-            Weapon gnomeWpn = new Weapon("Ninja-To", 8, 1, 10, 1, 1, true);
-            Weapon humanWpn = new Weapon("Wand", 10, 1, 15, 0, 1, false);
-            Weapon HalflingWpn = new Weapon("W2", 10, 1, 0, 0, 2, true);
+            Weapon humanWpn = new Weapon("Long Sword", 8, 1, 10, 0, 2, false);
+            Weapon elfWpn = new Weapon("Dagger", 6, 1, 20,4, 0, false);
+            Weapon dwarfWpn = new Weapon("Axe", 12, 1, 0, 0, 0, true);
+            Weapon halflingWpn = new Weapon("Ninja-To", 8, 1, 10, 1, 1, true);
+            Weapon gnomeWpn = new Weapon("Wand", 10, 1, 15, 0, 1, false);
+            Weapon goblinWpn = new Weapon("W2", 10, 1, 0, 0, 2, true);
 
             Weapon pcWpn = new Weapon();
 
             //creating items
             Inventory gear = new Inventory();
 
-            Player pc = new Player("UM?", 1, 10, 15, 15, Race.TaxCollector, dwarfWpn, "Male", gear);
+            Player pc = new Player("UM?", 1, 10, 15, 15, Race.TaxCollector, elfWpn, "Male", gear);
 
             //Create our character
             Console.WriteLine("What is your Character's name? ");
@@ -65,7 +65,7 @@ namespace DungeonApplication
                         pc.MaxLife += 5;
                         pc.Life += 5;
 
-                        pcWpn = goblinWpn;
+                        pcWpn = humanWpn;
                         pc.EquippedWeapon = pcWpn;
 
                         break;
@@ -77,7 +77,7 @@ namespace DungeonApplication
                         pc.MaxLife += 0;
                         pc.Life += 0;
 
-                        pcWpn = dwarfWpn;
+                        pcWpn = elfWpn;
                         pc.EquippedWeapon = pcWpn;
                         break;
                     case "3":
@@ -88,7 +88,7 @@ namespace DungeonApplication
                         pc.MaxLife += 9;
                         pc.Life += 9;
 
-                        pcWpn = elfWpn;
+                        pcWpn = dwarfWpn;
                         pc.EquippedWeapon = pcWpn;
 
                         break;
@@ -98,7 +98,7 @@ namespace DungeonApplication
                         pc.BlockChance += 6;
                         pc.MaxLife += 3;
                         pc.Life += 3;
-                        pcWpn = gnomeWpn;
+                        pcWpn = halflingWpn;
                         pc.EquippedWeapon = pcWpn;
 
                         break;
@@ -110,7 +110,7 @@ namespace DungeonApplication
                         pc.MaxLife += 0;
                         pc.Life += 0;
 
-                        pcWpn = humanWpn;
+                        pcWpn = gnomeWpn;
                         pc.EquippedWeapon = pcWpn;
 
                         break;
@@ -121,7 +121,7 @@ namespace DungeonApplication
                         pc.BlockChance += 3;
                         pc.MaxLife += 3;
                         pc.Life += 3;
-                        pcWpn = HalflingWpn;
+                        pcWpn = goblinWpn;
                         pc.EquippedWeapon = pcWpn;
                         break;
                     default:
@@ -156,9 +156,9 @@ namespace DungeonApplication
 
             //Variables below used to know when things in game are over
             bool victory = false;
-            bool goblinBoss = false;
-            bool governess = false;
-            bool cowPoke = false;
+            bool joinedGarrison = false;
+            bool killedGarrison = false;
+            bool leftWithPrincess = false;
             while (true)
             {
                 //Town stuff
@@ -168,8 +168,8 @@ namespace DungeonApplication
                 Console.ForegroundColor = ConsoleColor.White;
                 Console.BackgroundColor = ConsoleColor.DarkGray;
                 Console.Clear();
-                bool visited = false;
-                bool scooby = false;
+                bool hasWorshipped = false;
+                bool gotCoupons = false;
                 do
                 {
                 //Here's town choices.
@@ -344,7 +344,7 @@ namespace DungeonApplication
                                 case "POTIONS":
                                 case "BLESS":
                                     //Temple stuff
-                                    bool justWorshipping = false;
+                                    bool exitTemple = false;
                                     Console.WriteLine("	You meander through the marketplace up to the stone steps to the temple.  You climb the long staircase to the gilded double doors.  With a great shove, you open one door.");
                                     do
                                     {
@@ -399,16 +399,16 @@ namespace DungeonApplication
                                             case "3":
                                             case "EXIT":
                                                 Console.WriteLine("You exit the temple.");
-                                                justWorshipping = true;
+                                                exitTemple = true;
                                                 break;
                                             case "WORSHIP":
-                                                if (!visited)
+                                                if (!hasWorshipped)
                                                 {
 
                                                     Console.WriteLine("You worship at the temple.  This is also an offering, and your deity smiles favorably upon you.  You feel power rush through your body.  Your Max Life has gone up!");
                                                     pc.MaxLife += 2;
                                                     pc.Life += 2;
-                                                    visited = true;
+                                                    hasWorshipped = true;
                                                 }
                                                 else
                                                 {
@@ -418,7 +418,7 @@ namespace DungeonApplication
                                         }
                                         Console.ReadKey();
                                         Console.Clear();
-                                    } while (!justWorshipping);
+                                    } while (!exitTemple);
                                     break;
                                 case "4":
                             case "C":
@@ -441,7 +441,7 @@ namespace DungeonApplication
                         } while (!outside);
                         break;
                 case "DORIAN'S WIFE":
-                    if (scooby)
+                    if (gotCoupons)
                     {
                         Console.WriteLine("Hey!!! Find your own coupons!!!");
 
@@ -451,7 +451,7 @@ namespace DungeonApplication
                         Console.WriteLine("COUPONS ARE THE BEST!!!! Have a gold and some ore!!!");
                         gear.Money += 10;
                         gear.Ore += 1;
-                        scooby = true;
+                        gotCoupons = true;
                     }
                     break;
                 //Town Description
@@ -473,9 +473,9 @@ namespace DungeonApplication
                 Console.BackgroundColor = ConsoleColor.Black;
                 Console.Clear();
                 victory = false;
-                goblinBoss = false;
-                governess = false;
-                cowPoke = false;
+                joinedGarrison = false;
+                killedGarrison = false;
+                leftWithPrincess = false;
                 bool backToTown = false;
 
                 Console.WriteLine("	You approach the Dungeon.  It's maw yawns wide and stalactites look like sharp fangs ready to chomp your bones and pierce your flesh. Courageously, or perhaps foolishly, you enter the dungeon to search for the lost treasure and the princess... " +
@@ -527,7 +527,7 @@ namespace DungeonApplication
                                             if (pc.CharacterRace == Race.TaxCollector)
                                             {
                                                 Console.WriteLine("Garrison laughs a hearty laugh. \"OF COURSE!!! We were always friends, weren't we?  After all, didn't you help plan this?\"  Garrison crosses his feet lazily, jabbing his heels into the human slave's back.  \"I assure you, you still have your cut.  Preparations are almost complete to flee the kingdom.  We'll leave together.  As for the princess, I imagine she'll sell verry well on the open market which means more for you, and more for me.\"");
-                                                goblinBoss = true;
+                                                joinedGarrison = true;
                                                 victory = true;
                                                 exiting = true;
 
@@ -543,7 +543,7 @@ namespace DungeonApplication
                                                 {
                                                     Console.WriteLine("You toast to your new parnership with Garrison and realize too late that you have been poisoned and betrayed.");
                                                     pc.Life -= 1000;
-                                                    goblinBoss = true;
+                                                    joinedGarrison = true;
                                                     victory = true;
                                                     exiting = true;
                                                 }
@@ -577,7 +577,7 @@ namespace DungeonApplication
                                             {
                                                 Console.WriteLine("\"Then done is done.  Leave the wench gagged until you leave.\"  It's a pleasure doing business with you.");
 
-                                                cowPoke = true;
+                                                leftWithPrincess = true;
                                                 victory = true;
                                                 exiting = true;
                                             }
@@ -643,7 +643,7 @@ namespace DungeonApplication
                                     if (monster1.Name == "Garrison")
                                     {
                                         exiting = true;
-                                        governess = true;
+                                        killedGarrison = true;
                                     }
                                 }
                                     break;
@@ -832,11 +832,11 @@ namespace DungeonApplication
             }
             if (pc.Life > 0 && victory == true)
             {
-                if (goblinBoss == true)
+                if (joinedGarrison == true)
                 {
                     Console.WriteLine("You could have been the goblin Tax Collector who showed everyone that goblins could really be good. Instead, you fell into the stereotype.  Well, at least you live for awhile longer with lots of money.  Garrison winds up selling the princess, so you are even richer than you initially planned.  Gobbies stick together!");
                 }
-                else if (cowPoke == true)
+                else if (leftWithPrincess == true)
                 {
                     Console.WriteLine("You saved the princess, but she never forgives you for not saving the people's money.  The king thinks of you as a hero, but the townspeople never regain trust in him or his daughter.  You find yourself leaving the country prematurely when the peasants start to revolt... darn peasants... can't they be grateful?");
                 }
@@ -847,7 +847,7 @@ namespace DungeonApplication
                     Console.Clear();
                     Console.WriteLine("You took the buyout.  Yeah, it was sweet.  Yeah, it was great, but you couldn't hardly stay in town, so you skipped town, forgot about the princess, and made it to a nice cozy place somewhere else.  However, you always look over your shoulder, after all, Garrison is still out there and you have some of his money.");
                 }
-                else if (governess == true)
+                else if (killedGarrison == true)
                 {
                     Console.BackgroundColor = ConsoleColor.DarkBlue;
                     Console.ForegroundColor = ConsoleColor.White;
@@ -913,8 +913,8 @@ namespace DungeonApplication
         };
 
             //Generate an index
-            Random index = new Random();
-            int i = index.Next(riddles.Length);
+            Random puzzleChooser = new Random();
+            int i = puzzleChooser.Next(riddles.Length);
             switch (roomIndexNbr)
             {
                 case 0:
@@ -1142,10 +1142,10 @@ namespace DungeonApplication
             Rabbit baseRabbit = new Rabbit();
             Rabbit bunny = new Rabbit("White Rabbit", 5, 13, 10, 10, 2, 6, "He's Late, He's late, don't get in his way", true);
             Gremlin baseGremlin = new Gremlin();
-            Gremlin bigFoot = new Gremlin("Spike", 7, 16, 16, 16, 1, 8, "Mohawks are awesome", 16);
+            Gremlin spike = new Gremlin("Spike", 7, 16, 16, 16, 1, 8, "Mohawks are awesome", 16);
 
             Goblin baseGoblin = new Goblin();
-            Goblin goblinBoss = new Goblin("Goblin Treasurer", 7, 15, 15, 15, 1, 8, "Even Goblins need someone to manage their money", true);
+            Goblin goblinTreasurer = new Goblin("Goblin Treasurer", 7, 15, 15, 15, 1, 8, "Even Goblins need someone to manage their money", true);
             Vampire baseVampire = new Vampire();
 
             //make an array
@@ -1153,9 +1153,9 @@ namespace DungeonApplication
             baseRabbit, baseRabbit, baseRabbit, baseRabbit,
                 bunny,
                 baseGremlin, baseGremlin, baseGremlin, baseGremlin,
-                bigFoot,
+                spike,
                 baseGoblin, baseGoblin, baseGoblin,
-                goblinBoss,
+                goblinTreasurer,
                 baseVampire
         };
 
