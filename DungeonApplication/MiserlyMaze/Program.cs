@@ -31,20 +31,20 @@ namespace DungeonApplication
             #endregion Intro Lines
 
             #region Initialize Variable
-            Weapon q1 = new Weapon("Long Sword", 8, 1, 10, 0, 2, false);
-            Weapon q2 = new Weapon("Dagger", 6, 1, 20, 4, 0, false);
-            Weapon q3 = new Weapon("Axe", 12, 1, 0, 0, 0, true);
-            Weapon q4 = new Weapon("Ninja-To", 8, 1, 10, 1, 1, true);
-            Weapon q5 = new Weapon("Wand", 10, 1, 15, 0, 1, false);
-            Weapon q6 = new Weapon("W2", 10, 1, 0, 0, 2, true);
+            Weapon humanWpn = new Weapon("Long Sword", 8, 1, 10, 0, 2, false);
+            Weapon elfWpn = new Weapon("Dagger", 6, 1, 20, 4, 0, false);
+            Weapon dwarfWpn = new Weapon("Axe", 12, 1, 0, 0, 0, true);
+            Weapon halflingWpn = new Weapon("Ninja-To", 8, 1, 10, 1, 1, true);
+            Weapon gnomeWpn = new Weapon("Wand", 10, 1, 15, 0, 1, false);
+            Weapon goblinWpn = new Weapon("W2", 10, 1, 0, 0, 2, true);
 
             Weapon pw1 = new Weapon();
 
             Inventory backPack = new Inventory();
 
-            Player p1 = new Player("UM?", 1, 10, 15, 15, Race.TaxCollector, q6, "Male", backPack);
+            Player p1 = new Player("UM?", 1, 10, 15, 15, Race.TaxCollector, goblinWpn, "Male", backPack);
 
-            pw1 = q6;
+            pw1 = goblinWpn;
             p1.EquippedWeapon = pw1;
             #endregion Variable Setup
 
@@ -196,7 +196,7 @@ namespace DungeonApplication
                                 p1.BlockChance += 5;
                                 p1.MaxLife += 5;
                                 p1.Life += 5;
-                                pw1 = q1;
+                                pw1 = humanWpn;
                                 p1.EquippedWeapon = pw1;
                                 isValidJob = true;
                                 break;
@@ -208,7 +208,7 @@ namespace DungeonApplication
                                 p1.BlockChance += 10;
                                 p1.MaxLife = p1.MaxLife;
                                 p1.Life = p1.Life;
-                                pw1 = q2;
+                                pw1 = elfWpn;
                                 p1.EquippedWeapon = pw1;
                                 isValidJob = true;
                                 break;
@@ -220,7 +220,7 @@ namespace DungeonApplication
                                 p1.BlockChance += 3;
                                 p1.MaxLife += 9;
                                 p1.Life += 9;
-                                pw1 = q3;
+                                pw1 = dwarfWpn;
                                 p1.EquippedWeapon = pw1;
                                 isValidJob = true;
                                 break;
@@ -232,7 +232,7 @@ namespace DungeonApplication
                                 p1.BlockChance += 6;
                                 p1.MaxLife += 3;
                                 p1.Life += 3;
-                                pw1 = q4;
+                                pw1 = halflingWpn;
                                 p1.EquippedWeapon = pw1;
                                 isValidJob = true;
                                 break;
@@ -244,7 +244,7 @@ namespace DungeonApplication
                                 p1.BlockChance += 5;
                                 p1.MaxLife = p1.MaxLife;
                                 p1.Life = p1.Life;
-                                pw1 = q5;
+                                pw1 = gnomeWpn;
                                 p1.EquippedWeapon = pw1;
                                 isValidJob = true;
                                 break;
@@ -256,7 +256,7 @@ namespace DungeonApplication
                                 p1.BlockChance += 3;
                                 p1.MaxLife += 3;
                                 p1.Life += 3;
-                                pw1 = q6;
+                                pw1 = goblinWpn;
                                 p1.EquippedWeapon = pw1;
                                 isValidJob = true;
                                 break;
@@ -289,11 +289,11 @@ namespace DungeonApplication
 
             userChoice = ExploreTown(userChoice, pw1, backPack, p1); //Start of Town
 
-            bool exitToTown = false;
+            bool leftWithPrincess = false;
             bool killedGarrison = false;
 
             bool isEnding = false;  //Created - Boss Battle & Multiple Endings
-            bool isGoodGuy = false;
+            bool joinedGarrison = false;
 
             Console.WriteLine("\tYou approach the Dungeon.  It's maw yawns wide and stalactites look like sharp fangs ready to chomp your bones and pierce your flesh. Courageously, or perhaps foolishly, you enter the dungeon to search for the lost treasure and the princess... \n\tYou wander through the endless halls.  Somehow, the halls and very walls shift behind you, only allowing you to move forward. You turn and try to leave, but somehow, someway, the way you just came is blocked by an impassive wall.  The only way is forward. \n\tAfter awhile, you come to your first room. \n");
             Console.ReadKey();
@@ -335,7 +335,7 @@ namespace DungeonApplication
                                         {
                                             Console.WriteLine("Garrison laughs a hearty laugh. \"OF COURSE!!! We were always friends, weren't we?  After all, didn't you help plan this?\"  Garrison crosses his feet lazily, jabbing his heels into the human slave's back.  \"I assure you, you still have your cut.  Preparations are almost complete to flee the kingdom.  We'll leave together.  As for the princess, I imagine she'll sell verry well on the open market which means more for you, and more for me.\"");
                                             isEnding = true;
-                                            isGoodGuy = true;
+                                            joinedGarrison = true;
                                             quitGame = true;
                                         }
                                         else
@@ -348,7 +348,7 @@ namespace DungeonApplication
                                                 Console.WriteLine("You toast to your new parnership with Garrison and realize too late that you have been poisoned and betrayed.");
                                                 p1.Life -= 1000;
                                                 isEnding = true;
-                                                isGoodGuy = true;
+                                                joinedGarrison = true;
                                                 quitGame = true;
                                             }
                                         }
@@ -382,7 +382,7 @@ namespace DungeonApplication
                                         {
                                             Console.WriteLine("\"Then done is done.  Leave the wench gagged until you leave.\"  It's a pleasure doing business with you.");
                                             isEnding = true;
-                                            exitToTown = true;
+                                            leftWithPrincess = true;
                                             quitGame = true;
                                         }
                                         break;
@@ -623,11 +623,11 @@ namespace DungeonApplication
             Console.Clear();
             if (p1.Life > 0 && isEnding == true)
             {
-                if (isGoodGuy)
+                if (joinedGarrison)
                 {
                     Console.WriteLine("You could have been the goblin Tax Collector who showed everyone that goblins could really be good. Instead, you fell into the stereotype.  Well, at least you live for awhile longer with lots of money.  Garrison winds up selling the princess, so you are even richer than you initially planned.  Gobbies stick together!");
                 }
-                else if (exitToTown)
+                else if (leftWithPrincess)
                 {
                     Console.WriteLine("You saved the princess, but she never forgives you for not saving the people's money.  The king thinks of you as a hero, but the townspeople never regain trust in him or his daughter.  You find yourself leaving the country prematurely when the peasants start to revolt... darn peasants... can't they be grateful?");
                 }
@@ -661,7 +661,7 @@ namespace DungeonApplication
         #region Town
         private static string ExploreTown(string userChoice, Weapon pw1, Inventory backPack, Player p1)
         {
-            bool endGame = false;
+            bool goToDungeon = false;
             Console.ForegroundColor = ConsoleColor.White;
             Console.BackgroundColor = ConsoleColor.DarkGray;
             Console.Clear();
@@ -669,8 +669,8 @@ namespace DungeonApplication
             Console.ForegroundColor = ConsoleColor.White;
             Console.BackgroundColor = ConsoleColor.DarkGray;
             Console.Clear();
-            bool pplEaten = false; //Added to allow for "showing" Tobin's Wife coupon purchase
-            bool isPraying = false; //Added to allow for "showing" Praying to Temple
+            bool gotCoupons = false; //Added to allow for "showing" Tobin's Wife coupon purchase
+            bool hasWorshipped = false; //Added to allow for "showing" Praying to Temple
             do
             {
                 Console.WriteLine("\nPlease choose an action in town: \n1) Look around Town\n2) Go to the Inn\n3) Go Shopping\n4) Character Info\n5) Go to the Dungeon\nEnter your choice: ");
@@ -916,12 +916,12 @@ namespace DungeonApplication
 
                                                 break;
                                             case "WORSHIP":
-                                                if (isPraying == false)
+                                                if (hasWorshipped == false)
                                                 {
                                                     Console.WriteLine("You worship at the temple.  This is also an offering, and your deity smiles favorably upon you.  You feel power rush through your body.  Your Max Life has gone up!");
                                                     p1.MaxLife += 2;
                                                     p1.Life += 2;
-                                                    isPraying = true;//end of trigger.
+                                                    hasWorshipped = true;//end of trigger.
                                                 }
                                                 else
                                                 {
@@ -980,16 +980,16 @@ namespace DungeonApplication
                     case "5":
                     case "DUNGEON":
                     case "GO":
-                        endGame = true;
+                        goToDungeon = true;
                         break;
 
                     case "TOBIN'S WIFE":
-                        if (pplEaten == false)
+                        if (gotCoupons == false)
                         {
                             Console.WriteLine("COUPONS ARE THE BEST!!!! Have a gold and some ore!!!");
                             backPack.Money += 10;
                             backPack.Ore += 1;
-                            pplEaten = true;
+                            gotCoupons = true;
                         }
                         else { Console.WriteLine("Hey!!! Find your own coupons!!!"); }
                         break;
@@ -999,7 +999,7 @@ namespace DungeonApplication
                 }
                 Console.ReadKey();
                 Console.Clear();
-            } while (!endGame);
+            } while (!goToDungeon);
             Console.BackgroundColor = ConsoleColor.Black;
             Console.Clear();
             
@@ -1340,23 +1340,23 @@ namespace DungeonApplication
         #region Monsters
         private static Monster GetMonster()
         {
-            Rabbit w = new Rabbit();
-            Rabbit w1 = new Rabbit("White Rabbit", 5, 13, 10, 10, 2, 6, "He's Late, He's late, don't get in his way", true);
-            Gremlin g = new Gremlin();
-            Gremlin g1 = new Gremlin("Spike", 7, 16, 16, 16, 1, 8, "Mohawks are awesome", 16);
-            Goblin b = new Goblin();
-            Goblin b1 = new Goblin("Goblin Treasurer", 7, 15, 15, 15, 1, 8, "Even Goblins need someone to manage their money", true);
-            Vampire v1 = new Vampire();
+            Rabbit baseRabbit = new Rabbit();
+            Rabbit bunny = new Rabbit("White Rabbit", 5, 13, 10, 10, 2, 6, "He's Late, He's late, don't get in his way", true);
+            Gremlin baseGremlin = new Gremlin();
+            Gremlin spike = new Gremlin("Spike", 7, 16, 16, 16, 1, 8, "Mohawks are awesome", 16);
+            Goblin baseGoblin = new Goblin();
+            Goblin goblinTreasurer = new Goblin("Goblin Treasurer", 7, 15, 15, 15, 1, 8, "Even Goblins need someone to manage their money", true);
+            Vampire baseVampire = new Vampire();
             
             Monster[] monsterList = new Monster[]
              {
-                w,w,w,w,
-                w1,
-                g,g,g,g,
-                g1,
-                b,b,b,
-                b1,
-                v1
+                baseRabbit,baseRabbit,baseRabbit,baseRabbit,
+                bunny,
+                baseGremlin,baseGremlin,baseGremlin,baseGremlin,
+                spike,
+                baseGoblin,baseGoblin,baseGoblin,
+                goblinTreasurer,
+                baseVampire
             };
             Random random = new Random();
             Monster result = monsterList[random.Next(monsterList.Length)];
