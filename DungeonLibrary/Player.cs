@@ -79,13 +79,13 @@ namespace DungeonLibrary
             int damage = rand.Next(this.EquippedWeapon.MinDamage, this.EquippedWeapon.MaxDamage + 1);
             damage += this.EquippedWeapon.BonusDamage;
 
-            int hChance = rand.Next(100);
+            int critRoll = rand.Next(100);
 
             if (this.EquippedWeapon.IsTwoHanded)
             {
                 damage += damage / 2;
             }
-            if (hChance < this.EquippedWeapon.CritChance)
+            if (critRoll < this.EquippedWeapon.CritChance)
             {
                 damage += damage;
                 Console.ForegroundColor = ConsoleColor.Magenta;
