@@ -1161,8 +1161,7 @@ namespace DungeonApplication
 
             //generate our random number
             Random rndm = new Random();
-            Monster monster = monsters[rndm.Next(monsters.Length)];
-            return monster;
+            return monsters[rndm.Next(monsters.Length)];
 
         }
     }

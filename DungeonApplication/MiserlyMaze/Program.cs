@@ -652,7 +652,7 @@ namespace DungeonApplication
             {
                 Console.BackgroundColor = ConsoleColor.DarkRed;
                 Console.Clear();
-                Console.WriteLine("Garrison escapes from the king with the people's money and the princess is never heard from again! You're DEAD!" + (char)7);
+                Console.WriteLine("Garrison escapes from the king with the people's money and the princess is never heard from again! You're DEAD!\u0007");
             }
 
             #endregion Endings
@@ -1359,8 +1359,7 @@ namespace DungeonApplication
                 baseVampire
             };
             Random random = new Random();
-            Monster result = monsterList[random.Next(monsterList.Length)];
-            return result;
+            return monsterList[random.Next(monsterList.Length)];
         }
         #endregion
         #region Puzzle
