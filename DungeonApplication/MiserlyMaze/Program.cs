@@ -52,7 +52,7 @@ namespace DungeonApplication
 
             Console.WriteLine("Would you like to Load a save file? Y/N");
             userChoice = Console.ReadLine().ToUpper();
-            bool isLoaded = false; // Added - keeps you from being prompted to input your character if you load a save file.
+            bool isLoaded = false; // Keeps you from being prompted to input your character if you load a save file.
             string saveFile;
             StreamReader loadSaves;
             if (userChoice.StartsWith("Y"))
@@ -292,7 +292,7 @@ namespace DungeonApplication
             bool leftWithPrincess = false;
             bool killedGarrison = false;
 
-            bool isEnding = false;  //Created - Boss Battle & Multiple Endings
+            bool isEnding = false;  //Boss Battle & Multiple Endings
             bool joinedGarrison = false;
 
             Console.WriteLine("\tYou approach the Dungeon.  It's maw yawns wide and stalactites look like sharp fangs ready to chomp your bones and pierce your flesh. Courageously, or perhaps foolishly, you enter the dungeon to search for the lost treasure and the princess... \n\tYou wander through the endless halls.  Somehow, the halls and very walls shift behind you, only allowing you to move forward. You turn and try to leave, but somehow, someway, the way you just came is blocked by an impassive wall.  The only way is forward. \n\tAfter awhile, you come to your first room. \n");
@@ -533,7 +533,7 @@ namespace DungeonApplication
 
                                     Console.ReadKey();
                                     Console.Clear();
-                                    didFight = true;//Added to fix choice skipping actions.
+                                    didFight = true;//Fixes choice skipping actions.
                                 }
                                 break;
                             case "RUN":
@@ -578,7 +578,6 @@ namespace DungeonApplication
                                 Console.WriteLine("In this room is a " + monster.Name);
                                 break;
 
-                            //Added 
                             case "5":
                             case "H":
                             case "HEAL":
@@ -669,8 +668,8 @@ namespace DungeonApplication
             Console.ForegroundColor = ConsoleColor.White;
             Console.BackgroundColor = ConsoleColor.DarkGray;
             Console.Clear();
-            bool gotCoupons = false; //Added to allow for "showing" Tobin's Wife coupon purchase
-            bool hasWorshipped = false; //Added to allow for "showing" Praying to Temple
+            bool gotCoupons = false; //Allows for "showing" Tobin's Wife coupon purchase
+            bool hasWorshipped = false; //Allows for "showing" Praying to Temple
             do
             {
                 Console.WriteLine("\nPlease choose an action in town: \n1) Look around Town\n2) Go to the Inn\n3) Go Shopping\n4) Character Info\n5) Go to the Dungeon\nEnter your choice: ");
@@ -867,7 +866,6 @@ namespace DungeonApplication
                                 case "3":
                                 case "POTIONS":
                                     bool exitTemple = false;
-                                    //Created - THE TEMPLE!
                                     Console.WriteLine("\tYou meander through the marketplace up to the stone steps to the temple.  You climb the long staircase to the gilded double doors.  With a great shove, you open one door.");
                                     do
                                     {
@@ -1126,7 +1124,6 @@ namespace DungeonApplication
             return description[roomIndexNbr];
         }
 
-        //Added - Search Room for Completed Game
         private static void SearchRoom(int roomIndexNbr, Player pc1, Inventory bPack)
         {
             string searchResult = " ";
